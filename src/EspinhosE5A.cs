@@ -1,0 +1,76 @@
+using UnityEngine;
+
+public class EspinhosE5A : MonoBehaviour {
+	
+	private bool player;
+	private bool player_2;
+	private bool check;
+	public GameObject player1;
+	public GameObject player2;
+	// Use this for initialization
+	void Start () {
+		player = false;
+		player_2 = false;
+		check = false;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Falls 0.06 per frame at or above 6.5, 0.002 below, until 4.2314.
+		if(check == false)
+		{
+			if(transform.position.y >= 6.500f)
+			{
+				transform.position -= new Vector3(0, 0.06f, 0);
+			}
+			if(transform.position.y <= 6.500f)
+			{
+				transform.position -= new Vector3(0, 0.002f, 0);
+			}
+			// Snaps to 4.2314 to remove step overshoot, then rises.
+			if(transform.position.y <= 4.231400f)
+			{
+				transform.position = new Vector3(-1.341071f, 4.2314f, 0);
+				check = true;
+			}
+		}
+		if(check == true)
+		{
+			// Rises 0.2 per frame until y is at or above 6.121225, then falls again.
+			if(transform.position.y >= 4.231400f)
+			{
+				transform.position += new Vector3(0, 0.2f, 0);
+			}
+			if(transform.position.y >= 6.121225f)
+			{
+				check = false;
+			}
+		}
+		// Touching players respawn at the shared point (11.82672, 4.041303).
+		if(player==true)
+		{
+			player1.transform.position =  new Vector3 (11.82672f, 4.041303f, 0);
+			Debug.Log("1");
+			player = false;
+		}
+		if(player_2 == true)
+		{
+			player2.transform.position = new Vector3 (11.82672f, 4.041303f, 0);
+			Debug.Log("2");
+			player_2 = false;
+		}
+		
+	}
+	void OnCollisionEnter2D (Collision2D outro)
+	{
+		// Flags only; the move happens in Update.
+		if (outro.gameObject.tag == "player")
+		{
+			player = true;
+		}
+		if (outro.gameObject.tag == "player2")
+		{
+			player_2 = true;
+		}
+	}
+}

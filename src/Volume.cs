@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// Hover marker for this entry, at y = 3.8 in the left column.
+/// </summary>
+public class Volume : MonoBehaviour {
+	public GameObject player;
+	// Use this for initialization
+	void Start () {
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+	
+	void OnMouseOver() {
+		player.transform.position = new Vector3 (-8.608881f, 3.8f, 0);
+
+	}
+	
+	void OnMouseExit() {
+		player.transform.position = new Vector3 (-8.758443f, 9.94573f, 0);
+	}
+}
