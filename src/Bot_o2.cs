@@ -15,9 +15,8 @@ public class Botão2 : MonoBehaviour {
 	void Update () {
 		// With nobody on the button the passage sinks 0.05 per frame until it reaches 7.256708.
 		if (player == false && player_2 == false) {
-			// This is exact float equality; sinking in 0.05 steps can pass below the value without
-			// ever matching it.
-			if (passagem.transform.position.y == 7.256708f) {
+			// Sinking in 0.05 steps passes below the rest height, so it snaps back up to it.
+			if (passagem.transform.position.y <= 7.256708f) {
 				passagem.transform.position = new Vector3 (140.9776f, 7.256708f, 0);
 
 			}

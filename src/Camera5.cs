@@ -18,11 +18,12 @@ public class Camera5 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// When player arrives, Limitador6 is left active; it is hidden only when player_2 arrives.
+		// Whichever player arrives first, the partner is pulled here and Limitador6 is hidden.
 		if (check == false) {
 			if (player == true) {
 				player2.transform.position = new Vector3 (130.5538f, -6.994809f, 0);
 				Destroy (camera5.gameObject);
+				GameObject.Find ("Limitador6").SetActive (false);
 				limitador.SetActive (true);
 				check = true;
 				player = false;

@@ -29,9 +29,8 @@ public class EspinhosE3A : MonoBehaviour {
 			}
 			if(transform.position.y >= 4.231400f)
 			{
-				// The snap goes to y 2.854384, below the 4.2314 trigger, so the falling phase
-				// starts from there.
-				transform.position = new Vector3(4.81626f, 2.854384f, 0);
+				// Snaps exactly to 4.2314, as the sibling traps do, so the fall starts from the top.
+				transform.position = new Vector3(4.81626f, 4.2314f, 0);
 				check = true;
 			}
 		}

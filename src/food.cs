@@ -34,9 +34,9 @@ public class food : MonoBehaviour {
 		if (max_food!=0) 
 		{
 			Instantiate (food1, pos, Quaternion.identity);
+			max_food--;
 		}
 
-		max_food--;
 	
 	}
 
