@@ -80,11 +80,18 @@ namespace Tests {
 		}
 
 		[Fact]
-		public void PlayerOnThePartnerAndOnChaoE2DestroysThePlatformAndShowsTheDeathText () {
-			Player script = Player ("Player").GetComponent<Player> ();
+		public void PlayerOnThePartnerAndOnChaoE2AtOnceDestroysThePlatformAndShowsTheDeathText () {
+			Player ("Player");
 			morte.SetActive (false);
-			Touch (player1, Make ("ChaoE2", "chaoE2"));
+			GameObject chaoE2 = Make ("ChaoE2", "chaoE2");
+			Touch (player1, chaoE2);
+			Leave (player1, chaoE2);
 			Engine.RunFrames (15);
+			Touch (player1, player2);
+			Engine.RunFrame ();
+			Leave (player1, player2);
+			Touch (player1, chaoE2);
+			Engine.RunFrames (50);
 			Assert.NotNull (GameObject.Find ("plataforma"));
 			Touch (player1, player2);
 			Engine.RunFrame ();
