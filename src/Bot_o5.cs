@@ -15,13 +15,13 @@ public class Botão5 : MonoBehaviour {
 	void Update () {
 
 		if (player) {
-			GameObject.Find ("5- PlataformaE2").SetActive (false);
-			GameObject.Find ("5- Botão4").SetActive (false);
+			GameObject.Find ("5- PlataformaE2")?.SetActive (false);
+			GameObject.Find ("5- Botão4")?.SetActive (false);
 		}
 
 		if (player_2) {
-			GameObject.Find ("5- PlataformaE2").SetActive (false);
-			GameObject.Find ("5- Botão4").SetActive (false);
+			GameObject.Find ("5- PlataformaE2")?.SetActive (false);
+			GameObject.Find ("5- Botão4")?.SetActive (false);
 		}
 	}
 

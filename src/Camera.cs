@@ -19,9 +19,9 @@ public class Camera : MonoBehaviour {
 			Destroy (Main_Camera.gameObject);
 			// Find returns only active objects, so these must still be active when both have
 			// arrived.
-			GameObject.Find ("Limitador").SetActive (false);
-			GameObject.Find ("Limitador2").SetActive (false);
-			GameObject.Find ("Limitador3").SetActive (false);
+			GameObject.Find ("Limitador")?.SetActive (false);
+			GameObject.Find ("Limitador2")?.SetActive (false);
+			GameObject.Find ("Limitador3")?.SetActive (false);
 			Debug.Log ("oi3");
 			player = false;
 		}

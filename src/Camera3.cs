@@ -27,25 +27,25 @@ public class Camera3 : MonoBehaviour {
 				// Activates the assigned limiter and hides the named platform, spikes and
 				// Limitador4 with Find, which needs them still active.
 				limitador.SetActive (true);
-				GameObject.Find ("3.1 - Plataforma").SetActive (false);
-				GameObject.Find ("3.1 - Espinho28").SetActive (false);
-				GameObject.Find ("3.1 - Espinho29").SetActive (false);
-				GameObject.Find ("3.1 - Espinho30").SetActive (false);
-				GameObject.Find ("Limitador4").SetActive (false);
+				GameObject.Find ("3.1 - Plataforma")?.SetActive (false);
+				GameObject.Find ("3.1 - Espinho28")?.SetActive (false);
+				GameObject.Find ("3.1 - Espinho29")?.SetActive (false);
+				GameObject.Find ("3.1 - Espinho30")?.SetActive (false);
+				GameObject.Find ("Limitador4")?.SetActive (false);
 				check = true;
 				Debug.Log ("lol");
 			}
-			// When both touch in the same frame, this second branch runs too and calls Find on
-			// objects that are already inactive.
+			// When both touch in the same frame, this second branch runs too; Find no longer sees the
+			// objects that the first branch hid, and they are passed over.
 			if (player_2 == true) {
 				player1.transform.position = new Vector3 (75.544f, -0.834f, 0);
 				Destroy (camera3.gameObject);
 				limitador.SetActive (true);
-				GameObject.Find ("3.1 - Plataforma").SetActive (false);
-				GameObject.Find ("3.1 - Espinho28").SetActive (false);
-				GameObject.Find ("3.1 - Espinho29").SetActive (false);
-				GameObject.Find ("3.1 - Espinho30").SetActive (false);
-				GameObject.Find ("Limitador4").SetActive (false);
+				GameObject.Find ("3.1 - Plataforma")?.SetActive (false);
+				GameObject.Find ("3.1 - Espinho28")?.SetActive (false);
+				GameObject.Find ("3.1 - Espinho29")?.SetActive (false);
+				GameObject.Find ("3.1 - Espinho30")?.SetActive (false);
+				GameObject.Find ("Limitador4")?.SetActive (false);
 				check = true;
 			}
 		}

@@ -23,7 +23,7 @@ public class Camera4 : MonoBehaviour {
 			if (player == true) {
 				player2.transform.position = new Vector3 (103f, 1.76333f, 0);
 				Destroy (camera4.gameObject);
-				GameObject.Find ("Limitador5").SetActive (false);
+				GameObject.Find ("Limitador5")?.SetActive (false);
 				limitador.SetActive (true);
 				check = true;
 				player = false;
@@ -33,7 +33,7 @@ public class Camera4 : MonoBehaviour {
 			if (player_2 == true) {
 				player1.transform.position = new Vector3 (103f, 1.76333f, 0);
 				Destroy (camera4.gameObject);
-				GameObject.Find ("Limitador5").SetActive (false);
+				GameObject.Find ("Limitador5")?.SetActive (false);
 				limitador.SetActive (true);
 				check = true;
 				player = false;

@@ -23,7 +23,7 @@ public class Camera5 : MonoBehaviour {
 			if (player == true) {
 				player2.transform.position = new Vector3 (130.5538f, -6.994809f, 0);
 				Destroy (camera5.gameObject);
-				GameObject.Find ("Limitador6").SetActive (false);
+				GameObject.Find ("Limitador6")?.SetActive (false);
 				limitador.SetActive (true);
 				check = true;
 				player = false;
@@ -31,7 +31,7 @@ public class Camera5 : MonoBehaviour {
 			if (player_2 == true) {
 				player1.transform.position = new Vector3 (130.5538f, -6.994809f, 0);
 				Destroy (camera5.gameObject);
-				GameObject.Find ("Limitador6").SetActive (false);
+				GameObject.Find ("Limitador6")?.SetActive (false);
 				limitador.SetActive (true);
 				check = true;
 				player = false;

@@ -23,16 +23,16 @@ public class Check1 : MonoBehaviour {
 		if (check == false) {
 			if (player == true) {
 				player2.transform.position = new Vector3 (50f, -1.4f, 0);
-				GameObject.Find ("2- Wall 3S").SetActive (false);
-				GameObject.Find ("Main Camera - 2").SetActive (false);
+				GameObject.Find ("2- Wall 3S")?.SetActive (false);
+				GameObject.Find ("Main Camera - 2")?.SetActive (false);
 				limitador.SetActive (true);
 				limitador2.SetActive (true);
 				check = true;
 			}
 			if (player_2 == true) {
 				player1.transform.position = new Vector3 (50f, -1.4f, 0);
-				GameObject.Find ("2- Wall 3S").SetActive (false);
-				GameObject.Find ("Main Camera - 2").SetActive (false);
+				GameObject.Find ("2- Wall 3S")?.SetActive (false);
+				GameObject.Find ("Main Camera - 2")?.SetActive (false);
 				limitador.SetActive (true);
 				limitador2.SetActive (true);
 				check = true;

@@ -58,11 +58,11 @@ public class Passagem : MonoBehaviour {
         {
             // The lookups use exact scene object names. Renaming these objects in the scene
             // changes what this block acts on.
-            GameObject.Find("3.1 - EspinhoA20").SetActive(false);
-            GameObject.Find("3.1 - EspinhoA21").SetActive(false);
-            GameObject.Find("3.1 - EspinhoA25").SetActive(false);
-            GameObject.Find("3.1 - EspinhoA23").SetActive(false);
-            GameObject.Find("3.1 - EspinhoA24").SetActive(false);
+            GameObject.Find("3.1 - EspinhoA20")?.SetActive(false);
+            GameObject.Find("3.1 - EspinhoA21")?.SetActive(false);
+            GameObject.Find("3.1 - EspinhoA25")?.SetActive(false);
+            GameObject.Find("3.1 - EspinhoA23")?.SetActive(false);
+            GameObject.Find("3.1 - EspinhoA24")?.SetActive(false);
         }
 
         // This order matters. The clamp runs after the sink in the same frame, so the platform

@@ -20,7 +20,7 @@ public class PortãoE : MonoBehaviour {
 		if (player == true && player2 == true) {
 			contador++;
 			if (contador >= 25) {
-				GameObject.Find ("2- Chao 2E").SetActive(false);
+				GameObject.Find ("2- Chao 2E")?.SetActive(false);
 				player = false;
 			}
 		}

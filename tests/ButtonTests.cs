@@ -80,7 +80,7 @@ namespace Tests {
 			GameObject botao = Script<Botão5> ().gameObject;
 			Engine.RunFrame ();
 			Touch (player1, botao);
-			Engine.RunFrames (2);
+			Assert.DoesNotContain ("Exception", Printed (2));
 			Assert.Null (GameObject.Find ("5- PlataformaE2"));
 			Assert.Null (GameObject.Find ("5- Botão4"));
 		}
@@ -128,6 +128,9 @@ namespace Tests {
 			Place (player1, 0, 10);
 			Engine.RunFrame ();
 			Assert.All (names, name => Assert.Null (GameObject.Find (name)));
+			Place (player1, 16.05f, 10);
+			Engine.RunFrame ();
+			At (GameObject.Find ("camera"), 1.3f, 1);
 		}
 	}
 }

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -61,6 +63,20 @@ namespace Tests {
 			Input.SetKey (key, true);
 			Engine.RunFrames (frames);
 			Input.SetKey (key, false);
+		}
+
+		// Runs the frames and returns what they printed: the scripts' logs and the exceptions that
+		// the engine catches.
+		protected static string Printed (int frames) {
+			TextWriter console = Console.Out;
+			StringWriter printed = new StringWriter ();
+			Console.SetOut (printed);
+			try {
+				Engine.RunFrames (frames);
+			} finally {
+				Console.SetOut (console);
+			}
+			return printed.ToString ();
 		}
 
 		protected static void Place (GameObject gameObject, float x, float y) {

@@ -85,6 +85,8 @@ namespace Tests {
 			Assert.NotNull (GameObject.Find ("2- Chao 2E"));
 			Engine.RunFrame ();
 			Assert.Null (GameObject.Find ("2- Chao 2E"));
+			Touch (player1, camera.gameObject);
+			Assert.DoesNotContain ("Exception", Printed (1));
 		}
 
 		[Fact]
@@ -100,24 +102,22 @@ namespace Tests {
 			At (player1, 260, 0);
 		}
 
-		// Both players in the same frame: the second branch finds the hidden objects no more and
-		// throws; the section is switched all the same and the other scripts run their frame.
+		// Both players in the same frame: both branches run, and the second one passes over the
+		// objects that the first has hidden.
 		[Fact]
-		public void BothPlayersAtOnceThrowInTheSecondBranchAndTheFrameGoesOn () {
+		public void BothPlayersAtOnceSwitchTheSectionWithoutAnError () {
 			foreach (string name in new [] { "3.1 - Plataforma", "3.1 - Espinho28", "3.1 - Espinho29", "3.1 - Espinho30", "Limitador4" }) {
 				Make (name);
 			}
 			Camera3 camera3 = Script<Camera3> ();
-			Linhas linhas = Script<Linhas> ();
 			Engine.RunFrame ();
 			Touch (player1, camera3.gameObject);
 			Touch (player2, camera3.gameObject);
-			Engine.RunFrame ();
+			Assert.DoesNotContain ("Exception", Printed (1));
 			At (player1, 75.544f, -0.834f);
 			At (player2, 75.544f, -0.834f);
 			Assert.Null (GameObject.Find ("Limitador4"));
 			Assert.True (camera3.limitador.activeSelf);
-			At (linhas.gameObject, 0, 0.78f);
 		}
 	}
 }
