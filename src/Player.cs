@@ -119,6 +119,9 @@ public class Player : MonoBehaviour {
 		if(chao.gameObject.tag == "player2") {
 			chaoE2 = false;
 		}
+		if(chao.gameObject.tag == "chao" || chao.gameObject.tag == "check") {
+			this.chao = false;
+		}
 		
 		}
 

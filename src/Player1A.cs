@@ -133,5 +133,8 @@ public class Player1A : MonoBehaviour {
 	
 	
 	void OnCollisionExit2D(Collision2D chao) {
+		if (chao.gameObject.tag == "chao" || chao.gameObject.tag == "check") {
+			this.chao = false;
+		}
 	}
 }

@@ -120,4 +120,11 @@ public class Player2 : MonoBehaviour {
 						morte ++;
 				}
 	}
+	void OnCollisionExit2D (Collision2D outro)
+	{
+		if (outro.gameObject.tag == "chao" || outro.gameObject.tag == "check")
+		{
+			chao = false;
+		}
+	}
 }

@@ -122,4 +122,10 @@ public class Player2A : MonoBehaviour {
 		}
 			
 	}
+
+	void OnCollisionExit2D (Collision2D outro) {
+		if (outro.gameObject.tag == "chao" || outro.gameObject.tag == "check") {
+			chao = false;
+		}
+	}
 }

@@ -53,6 +53,12 @@ namespace Tests {
 			Touch (player, Make ("Check", "check"));
 			Engine.RunFrame ();
 			Assert.Equal (5f, body.velocity.y);
+			body.velocity = new Vector2 (body.velocity.x, 0);
+			GameObject ledge = Make ("Chao", "chao");
+			Touch (player, ledge);
+			Leave (player, ledge);
+			Engine.RunFrame ();
+			Assert.Equal (0f, body.velocity.y);
 
 			Input.SetKey (right, false);
 			Input.SetKey (left, true);
