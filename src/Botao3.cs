@@ -21,14 +21,14 @@ public class Botao3 : MonoBehaviour {
 		if (player) {
 			// The height check keeps this one-shot: after the snap to 7.26 it no longer passes, so
 			// the Destroy calls run once.
-			if (passagem.transform.position.y > 7.256708f) {
+			if (passagem.transform.position.y > 7.26f) {
 				passagem.transform.position = new Vector3 (140.9776f, 7.26f, 0);
 				Destroy (plataforma.gameObject);
 				Destroy (botao.gameObject);
 			}
 		}
 		if (player_2) {
-			if (passagem.transform.position.y > 7.256708f) {
+			if (passagem.transform.position.y > 7.26f) {
 				passagem.transform.position = new Vector3 (140.9776f, 7.26f, 0);
 				Destroy (plataforma.gameObject);
 				Destroy (botao.gameObject);

@@ -26,6 +26,7 @@ public class Welcome : MonoBehaviour {
 	void Update () {
 		//efeitos do objeto do menu
 		timer++;
+		timer2++;
 				
 		Debug.Log ("contador" + contador);
 		player.transform.Rotate (new Vector3 (0, 0, -200) * Time.deltaTime);
@@ -35,11 +36,11 @@ public class Welcome : MonoBehaviour {
 						player.renderer.material.color = randomColor;
 		}
 
-		// The 10 frame reset above usually leaves timer below 10, so this check at 5 or more fires
-		// between marker flashes.
-		if(contador >= 300 && timer >= 5) {
+		// Its own colour keeps its own timer, so it flashes every 5 frames while the marker goes
+		// on flashing every 10.
+		if(contador >= 300 && timer2 >= 5) {
 			Color newColor = new Color (Random.value, Random.value, Random.value, 1);
-			timer = 0;
+			timer2 = 0;
 			renderer.material.color = newColor;
 			Debug.Log("yes");
 		}
