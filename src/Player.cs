@@ -8,6 +8,8 @@ public class Player : MonoBehaviour {
 	public GameObject plataforma;
 	private int morte;
 	private bool chao;
+	// The floors and checkpoints being touched; the player leaves the ground when it leaves the last.
+	private int pisos;
 	private bool chaoE1;
 	private bool chaoE2;
 	public GameObject morteE;
@@ -89,9 +91,11 @@ public class Player : MonoBehaviour {
 	void OnCollisionEnter2D(Collision2D outro) {
 		if (outro.gameObject.tag == "chao") {
 			chao = true;
+			pisos++;
 			}
 		if (outro.gameObject.tag == "check") {
 			chao = true;
+			pisos++;
 		}
 		// Landing on player2 counts as ground only when the cooldown is 0, then restarts it at 50
 		// frames.
@@ -120,7 +124,10 @@ public class Player : MonoBehaviour {
 			chaoE2 = false;
 		}
 		if(chao.gameObject.tag == "chao" || chao.gameObject.tag == "check") {
-			this.chao = false;
+			pisos--;
+			if (pisos == 0) {
+				this.chao = false;
+			}
 		}
 		
 		}

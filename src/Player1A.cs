@@ -16,6 +16,8 @@ public class Player1A : MonoBehaviour {
 	public GameObject player2;
 	public GameObject camera;
 	private bool chao;
+	// The floors and checkpoints being touched; the player leaves the ground when it leaves the last.
+	private int pisos;
 	private bool checkMorte;
 	bool runner;
 
@@ -107,10 +109,12 @@ public class Player1A : MonoBehaviour {
 		
 		if (outro.gameObject.tag == "chao") {
 			chao = true;
+			pisos++;
 		}
 
 		if (outro.gameObject.tag == "check") {
 			chao = true;
+			pisos++;
 		}
 		
 		// Standing on player 2 counts as ground at most once per 50 frames, which limits repeated
@@ -134,7 +138,10 @@ public class Player1A : MonoBehaviour {
 	
 	void OnCollisionExit2D(Collision2D chao) {
 		if (chao.gameObject.tag == "chao" || chao.gameObject.tag == "check") {
-			this.chao = false;
+			pisos--;
+			if (pisos == 0) {
+				this.chao = false;
+			}
 		}
 	}
 }

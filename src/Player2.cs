@@ -9,6 +9,8 @@ public class Player2 : MonoBehaviour {
 	private int contador;
 	private int morte;
 	private bool chao;
+	// The floors and checkpoints being touched; the player leaves the ground when it leaves the last.
+	private int pisos;
 	private bool chaoE1;
 	private bool chaoE2;
 	private bool checkMorte;
@@ -98,10 +100,12 @@ public class Player2 : MonoBehaviour {
 		if (outro.gameObject.tag == "chao")
 		{
 			chao = true;
+			pisos++;
 		}
 		if (outro.gameObject.tag == "check")
 		{
 			chao = true;
+			pisos++;
 		}
 		// Standing on the other player resets chao, then blocks that case for the next 50 frames.
 		if (contador == 0 && outro.gameObject.tag == "player")
@@ -124,7 +128,11 @@ public class Player2 : MonoBehaviour {
 	{
 		if (outro.gameObject.tag == "chao" || outro.gameObject.tag == "check")
 		{
-			chao = false;
+			pisos--;
+			if (pisos == 0)
+			{
+				chao = false;
+			}
 		}
 	}
 }

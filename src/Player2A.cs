@@ -16,6 +16,8 @@ public class Player2A : MonoBehaviour {
 	public GameObject player1;
 	public GameObject camera;
 	private bool chao;
+	// The floors and checkpoints being touched; the player leaves the ground when it leaves the last.
+	private int pisos;
 	bool runner;
 
 	// Use this for initialization
@@ -98,11 +100,13 @@ public class Player2A : MonoBehaviour {
 			
 		if (outro.gameObject.tag == "chao") {
 			chao = true;
+			pisos++;
 		}
 
 		if (outro.gameObject.tag == "check") {
 		
 			chao = true;
+			pisos++;
 		}
 			
 		// Player 1 carries the tag "player", so this check differs from player 1's "player2"
@@ -125,7 +129,10 @@ public class Player2A : MonoBehaviour {
 
 	void OnCollisionExit2D (Collision2D outro) {
 		if (outro.gameObject.tag == "chao" || outro.gameObject.tag == "check") {
-			chao = false;
+			pisos--;
+			if (pisos == 0) {
+				chao = false;
+			}
 		}
 	}
 }

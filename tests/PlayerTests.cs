@@ -41,24 +41,32 @@ namespace Tests {
 			Assert.Equal (0.04f, StepX (player), 4);
 			Input.SetKey (KeyCode.LeftShift, true);
 			Assert.Equal (0.04f, StepX (player), 4);
-			Touch (player, Make ("Chao", "chao"));
+			GameObject chao = Make ("Chao", "chao"), check = Make ("Check", "check");
+			Touch (player, chao);
 			Assert.Equal (0.08f, StepX (player), 4);
 
 			Input.SetKey (jump, true);
 			Engine.RunFrame ();
 			Assert.Equal (5f, body.velocity.y);
+			Leave (player, chao);
 			body.velocity = new Vector2 (body.velocity.x, 0);
 			Engine.RunFrame ();
 			Assert.Equal (0f, body.velocity.y);
-			Touch (player, Make ("Check", "check"));
+			Touch (player, check);
 			Engine.RunFrame ();
 			Assert.Equal (5f, body.velocity.y);
+			Leave (player, check);
 			body.velocity = new Vector2 (body.velocity.x, 0);
-			GameObject ledge = Make ("Chao", "chao");
-			Touch (player, ledge);
-			Leave (player, ledge);
+			// Walking off a ledge leaves the ground; walking on from a checkpoint onto the floor does not.
+			Touch (player, chao);
+			Leave (player, chao);
 			Engine.RunFrame ();
 			Assert.Equal (0f, body.velocity.y);
+			Touch (player, check);
+			Touch (player, chao);
+			Leave (player, check);
+			Engine.RunFrame ();
+			Assert.Equal (5f, body.velocity.y);
 
 			Input.SetKey (right, false);
 			Input.SetKey (left, true);
