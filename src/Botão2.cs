@@ -53,11 +53,11 @@ public class Botão2 : MonoBehaviour {
 	/// <summary>
 	/// Stepping off clears the flag, so the passage only stays up while someone stands here.
 	/// </summary>
-	void OnCollisionExit2D(Collision2D botao) {
-		if (botao.gameObject.tag == "player") {
+	void OnCollisionExit2D(Collision2D outro) {
+		if (outro.gameObject.tag == "player") {
 			player = false;
 		}
-		if (botao.gameObject.tag == "player2") {
+		if (outro.gameObject.tag == "player2") {
 			player_2 = false;
 		}
 	}

@@ -39,11 +39,11 @@ public class Botão5 : MonoBehaviour {
 	/// Leaving the button sets the flag as well, so it works like a second touch and never releases
 	/// it.
 	/// </summary>
-	void OnCollisionExit2D(Collision2D botao) {
-		if (botao.gameObject.tag == "player") {
+	void OnCollisionExit2D(Collision2D outro) {
+		if (outro.gameObject.tag == "player") {
 			player = true;
 		}
-		if (botao.gameObject.tag == "player2") {
+		if (outro.gameObject.tag == "player2") {
 			player_2 = true;
 		}
 	}

@@ -116,17 +116,17 @@ public class Player : MonoBehaviour {
 			chaoE1 = true;
 		}
 	}
-	void OnCollisionExit2D(Collision2D chao)	{
-		if(chao.gameObject.tag == "chaoE2") {
+	void OnCollisionExit2D(Collision2D outro)	{
+		if(outro.gameObject.tag == "chaoE2") {
 			chaoE1 = false;
 		}
-		if(chao.gameObject.tag == "player2") {
+		if(outro.gameObject.tag == "player2") {
 			chaoE2 = false;
 		}
-		if(chao.gameObject.tag == "chao" || chao.gameObject.tag == "check") {
+		if(outro.gameObject.tag == "chao" || outro.gameObject.tag == "check") {
 			pisos--;
 			if (pisos == 0) {
-				this.chao = false;
+				chao = false;
 			}
 		}
 		

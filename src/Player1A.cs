@@ -136,11 +136,11 @@ public class Player1A : MonoBehaviour {
 	}
 	
 	
-	void OnCollisionExit2D(Collision2D chao) {
-		if (chao.gameObject.tag == "chao" || chao.gameObject.tag == "check") {
+	void OnCollisionExit2D(Collision2D outro) {
+		if (outro.gameObject.tag == "chao" || outro.gameObject.tag == "check") {
 			pisos--;
 			if (pisos == 0) {
-				this.chao = false;
+				chao = false;
 			}
 		}
 	}
