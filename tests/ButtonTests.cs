@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests {
 
-	// Jobs 6 and 7: the buttons and the sinking passage.
+	// The buttons and the sinking passage.
 	public class ButtonTests : Scene {
 
 		[Fact]

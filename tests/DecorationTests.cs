@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests {
 
-	// Job 10: backgrounds and decorations.
+	// Backgrounds and decorations.
 	public class DecorationTests : Scene {
 
 		static void Tint (Renderer renderer, float green) {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests {
 
-	// Jobs 11 and 12: menu hover and menu navigation.
+	// Menu hover and menu navigation.
 	public class MenuTests : Scene {
 
 		void Hover (MonoBehaviour entry, GameObject marker, float x, float y) {

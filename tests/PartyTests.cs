@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests {
 
-	// Jobs 13 and 14: the party minigame's food and players.
+	// The party minigame's food and players.
 	public class PartyTests : Scene {
 
 		GameObject Food (int maxFood) {

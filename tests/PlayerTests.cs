@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests {
 
-	// Jobs 1 and 2: two-player controls and the death counter (Player, Player2, Player1A, Player2A).
+	// Two-player controls and the death counter (Player, Player2, Player1A, Player2A).
 	public class PlayerTests : Scene {
 
 		GameObject morte;

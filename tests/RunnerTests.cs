@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests {
 
-	// Jobs 8 and 9: the runner section and the level end.
+	// The runner section and the level end.
 	public class RunnerTests : Scene {
 
 		[Fact]

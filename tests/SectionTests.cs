@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests {
 
-	// Job 5: checkpoints and section switches.
+	// Checkpoints and section switches.
 	public class SectionTests : Scene {
 
 		void Section<T> (bool player1First, float x, float y, params string[] hidden) where T : MonoBehaviour, new () {

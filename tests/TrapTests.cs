@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests {
 
-	// Jobs 3 and 4: spikes, cannon and portals; moving traps.
+	// Spikes, cannon and portals; moving traps.
 	public class TrapTests : Scene {
 
 		void SendsBack (GameObject spike, float x, float y) {
